@@ -12,7 +12,6 @@ namespace CrystalDecisions.Windows.Forms
 	public class CrystalReportViewer : UserControl
 	{
 		private readonly TextBox texto = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, TabStop = false };
-		private object reporte;
 
 		public CrystalReportViewer()
 		{
@@ -22,17 +21,13 @@ namespace CrystalDecisions.Windows.Forms
 		public int ActiveViewIndex { get; set; }
 		public bool DisplayGroupTree { get; set; }
 
-		public object ReportSource
-		{
-			get { return reporte; }
-			set { reporte = value; Refresh(); }
-		}
+		public object ReportSource { get; set; }
 
 		// Vuelve a leer el origen de datos del reporte
 		public override void Refresh()
 		{
 			StringBuilder salida = new StringBuilder();
-			DataSet datos = (reporte as ReportDocument)?.Datos;
+			DataSet datos = (ReportSource as ReportDocument)?.Datos;
 			if (datos != null)
 				foreach (DataTable tabla in datos.Tables)
 					foreach (DataRow fila in tabla.Rows)
