@@ -180,6 +180,11 @@ namespace ImprimirOficio_ExamenesAlumnos
             {
                 result = null;
             }
+            finally
+            {
+                // Libera el buscador y la entrada del directorio que abrió
+                ds.Dispose();
+            }
 
             // Si existe el nombre de usuario busca su nombre completo
             if (result != null)
