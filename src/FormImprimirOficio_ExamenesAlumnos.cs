@@ -149,7 +149,7 @@ namespace ImprimirOficio_ExamenesAlumnos
             {
                 // Drops a "DOMINIO\" prefix. A name without a backslash is kept whole, since
                 // LastIndexOf returns -1.
-                strUser = strUser.Substring(strUser.LastIndexOf('\\') + 1); ;
+                strUser = strUser.Substring(strUser.LastIndexOf('\\') + 1);
             }
             catch
             {
