@@ -166,8 +166,6 @@ namespace ImprimirOficio_ExamenesAlumnos
             ds.Filter = string.Format("sAMAccountName=" + usuarioFiltro);
             ds.PropertiesToLoad.Add("memberOf");
 
-            System.Text.StringBuilder groupNames = new System.Text.StringBuilder();
-
             // Busca el nombre en el directorio activo
             SearchResult result = null;
             try
